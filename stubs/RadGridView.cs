@@ -1,0 +1,54 @@
+// Stand-in for the grid library of Telerik UI for WPF, which no package registry here serves.
+// It holds only what TextWrappingGridView's code and XAML use; a Windows build can swap it for
+// the real package.
+using System.Windows.Controls;
+using System.Windows.Markup;
+
+[assembly: XmlnsDefinition("http://schemas.telerik.com/2008/xaml/presentation", "Telerik.Windows.Controls")]
+
+namespace Telerik.Windows.Controls
+{
+    /// <summary>
+    /// A grid that shows each item of its ItemsSource as a row.
+    /// </summary>
+    public class RadGridView : ItemsControl
+    {
+    }
+
+    /// <summary>
+    /// A column of the grid.
+    /// </summary>
+    public class GridViewColumn
+    {
+        /// <summary>
+        /// The width of the column in pixels.
+        /// </summary>
+        public double Width { get; set; }
+
+        internal double PixelWidth
+        {
+            get { return this.Width; }
+        }
+    }
+}
+
+namespace Telerik.Windows.Controls.GridView
+{
+    /// <summary>
+    /// The container of one item of the grid, holding its cells.
+    /// </summary>
+    public class GridViewRow : ContentControl
+    {
+    }
+
+    /// <summary>
+    /// One cell of a row, showing the row's item in the cell's column.
+    /// </summary>
+    public class GridViewCell : ContentControl
+    {
+        /// <summary>
+        /// The column that the cell belongs to.
+        /// </summary>
+        public GridViewColumn DataColumn { get; set; }
+    }
+}
