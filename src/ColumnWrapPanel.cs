@@ -57,9 +57,9 @@ namespace TextWrappingGridView
             foreach (UIElement item in this.InternalChildren)
             {
                 item.Measure(sz);
-                // Widths and heights are both summed over all children.
-                desiredSize.Width += item.DesiredSize.Width;
-                desiredSize.Height += item.DesiredSize.Height;
+                // Children are arranged over one another, so the panel needs the largest of them.
+                desiredSize.Width = System.Math.Max(desiredSize.Width, item.DesiredSize.Width);
+                desiredSize.Height = System.Math.Max(desiredSize.Height, item.DesiredSize.Height);
             }
 
             return desiredSize;
