@@ -80,7 +80,7 @@ namespace TextWrappingGridView
                 item.Arrange(new Rect(0, 0, finalSize.Width, finalSize.Height));
             }
 
-            return new Size(finalSize.Width, finalSize.Height);
+            return finalSize;
         }
     }
 }
